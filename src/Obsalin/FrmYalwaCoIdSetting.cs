@@ -1,0 +1,11 @@
+using Obsalin.Framework.Session;
+using Sunny.UI;
+using System.Security.Cryptography;
+
+namespace Obsalin
+{
+    public partial class FrmYalwaCoIdSetting : UIEditForm
+    {
+      
+    }
+}
