@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Module1 = global::Module1;
 
 namespace Obsalin;
 

@@ -1,8 +1,6 @@
 using Obsalin.Core.Models;
-using Obsalin.Helpers;
 using Obsalin.Models;
 using Newtonsoft.Json;
-using Serenity;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Obsalin.Framework.Session;
 using Sunny.UI;
 using System.Security.Cryptography;
 

@@ -1,0 +1,6 @@
+namespace Obsalin.Core.Models
+{
+    public class Log
+    {
+    }
+}
