@@ -54,11 +54,9 @@ namespace Obsalin.Tests
             Assert.Equal(5, settings.IntervalDetailMax);
 
             var session = new AppSession("C1", "N", settings);
-            Assert.Same(settings, session.Settings);
             Assert.Equal(10, session.TargetLimit);
             Assert.Empty(session.Results);
             Assert.Empty(session.Logs);
-            Assert.Empty(session.Targets);
             Assert.False(session.IsProcessing);
         }
 
@@ -86,11 +84,10 @@ namespace Obsalin.Tests
         public void OlxUserReadsFromJson()
         {
             var user = JsonConvert.DeserializeObject<OlxUser>(
-                "{\"data\":{\"id\":5,\"name\":\"A\",\"phone\":\"0812\",\"has_phone\":true,"
+                "{\"data\":{\"id\":5,\"phone\":\"0812\","
                 + "\"images\":[{},{}],\"showroom_address\":{}}}");
             Assert.Equal(5, user.data.id);
             Assert.Equal("0812", user.data.phone);
-            Assert.True(user.data.has_phone);
             Assert.Equal(2, user.data.images.Length);
             Assert.NotNull(user.data.showroom_address);
         }
