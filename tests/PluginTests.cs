@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Obsalin.Core.Models;
 using Obsalin.Models;
 using Xunit;
 
@@ -11,7 +11,7 @@ namespace Obsalin.Tests
     public class PluginTests
     {
         [Fact]
-        public async System.Threading.Tasks.Task PluginNamesShowsStartsResetsAndStops()
+        public async Task PluginNamesShowsStartsResetsAndStops()
         {
             IPlugin2 plugin = new AppPlugin(new Account { Code = "C1", Id = "42" }, new Form());
             var bridge = ((AppPlugin)plugin).FrmPlugin;
