@@ -40,7 +40,7 @@ public class AppPlugin : IPlugin2
 	/// </summary>
 	public void Stop()
 	{
-		((global::System.Windows.Forms.Form)FrmPlugin).Close();
+		FrmPlugin.Close();
 	}
 
 	public void ResetCount()
