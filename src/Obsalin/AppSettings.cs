@@ -6,8 +6,8 @@ namespace Obsalin
         {
             Username = "";
             Password = "";
-            PhoneFormat = global::Module1.SERT("", 984013801);
-            FilterPhoneInitial = global::Module1.SERT("헑", 921294313);
+            PhoneFormat = Module1.SERT("", 984013801);
+            FilterPhoneInitial = Module1.SERT("헑", 921294313);
             IsSaveOnlyHasPhone = false;
             IntervalListMin = 1;
             IntervalListMax = 5;
@@ -15,7 +15,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            FilterUrls = global::Module1.SERT("", 2017458602);
+            FilterUrls = Module1.SERT("", 2017458602);
         }
         public string PhoneFormat { get; set; }
         public string FilterPhoneInitial { get; set; }
